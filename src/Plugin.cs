@@ -14,7 +14,6 @@ namespace BritishMinos
 
         private void Awake()
         {
-            Assembly a = Assembly.GetExecutingAssembly();
             string bundleTarget = "britishminos";
 
             LowTierMinosBundle = AssetBundle.LoadFromFile(Path.Combine(ModPath(), bundleTarget));
