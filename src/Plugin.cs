@@ -37,7 +37,7 @@ namespace BritishMinos
         }
 
         [HarmonyPatch(typeof(MinosPrime), "Start")]
-        class Patch01
+        class MinosVoicePatch
         {
             static void Postfix(MinosPrime __instance)
             {
@@ -55,7 +55,7 @@ namespace BritishMinos
             }
         }
         [HarmonyPatch(typeof(StockMapInfo), "Awake")]
-        class Patch00
+        class LevelSoundPatch
         {
             static void Postfix(StockMapInfo __instance)
             {
@@ -90,7 +90,7 @@ namespace BritishMinos
             }
         }
         [HarmonyPatch(typeof(BossHealthBar), "Awake")]
-        class Patch04
+        class BossNamePatch
         {
             /// <summary>
             /// A prefix runs before the original Awake, so Awake sees the new name.
